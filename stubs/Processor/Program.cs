@@ -12,15 +12,26 @@ namespace Processor
     /// </summary>
     public static class Program
     {
-        public static void Main(string[] args)
+        /// <summary>
+        /// Loads the module as a processor does: creates it, sets IPADDR (10) and OPTIONALOFFLINEKEY (11), then starts
+        /// it, with outputWritten hearing every output it writes.
+        /// </summary>
+        public static UserModuleClass_HDANYWHERE__ZENVATIX__V2_00 Start(string ipAddress, string offlineKey, Action<string, uint, string> outputWritten)
         {
             var module = new UserModuleClass_HDANYWHERE__ZENVATIX__V2_00("HDANYWHERE", "1", CrestronStringEncoding.eEncodingASCII);
-            module.OutputWritten += (kind, join, value) => Console.WriteLine("{0} output {1} = {2}", kind, join, value);
+            module.OutputWritten += outputWritten;
             module.LogosSplusInitialize();
-            module.m_ParameterList[10].Value = args.Length > 0 ? args[0] : "";
-            module.m_ParameterList[11].Value = args.Length > 1 ? args[1] : "";
+            module.m_ParameterList[10].Value = ipAddress;
+            module.m_ParameterList[11].Value = offlineKey;
             module.LogosSimplSharpInitialize();
             module.FunctionMain(null);
+            return module;
+        }
+
+        public static void Main(string[] args)
+        {
+            var module = Start(args.Length > 0 ? args[0] : "", args.Length > 1 ? args[1] : "",
+                (kind, join, value) => Console.WriteLine("{0} output {1} = {2}", kind, join, value));
 
             string line;
             while ((line = Console.ReadLine()) != null)

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Crestron.Logos.SplusObjects;
-using UserModule_HDANYWHERE__ZENVATIX__V2_00;
+using Processor;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -14,14 +13,8 @@ namespace Zenvatix.Tests
         [Fact]
         public void StartsAsAProcessorLoadsItAndRefusesCommandsWithoutALicence()
         {
-            var module = new UserModuleClass_HDANYWHERE__ZENVATIX__V2_00("HDANYWHERE", "1", CrestronStringEncoding.eEncodingASCII);
             var written = new List<string>();
-            module.OutputWritten += (kind, join, value) => written.Add(kind + " " + join + " = " + value);
-            module.LogosSplusInitialize();
-            module.m_ParameterList[10].Value = "127.0.0.1:9";
-            module.m_ParameterList[11].Value = "";
-            module.LogosSimplSharpInitialize();
-            module.FunctionMain(null);
+            var module = Program.Start("127.0.0.1:9", "", (kind, join, value) => written.Add(kind + " " + join + " = " + value));
             Assert.Equal(new[] { "digital 0 = 0", "digital 1 = 0" }, written);
 
             var log = new StringWriter();
