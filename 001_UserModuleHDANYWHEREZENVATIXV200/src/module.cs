@@ -396,7 +396,7 @@ public override object FunctionMain (  object __obj__ )
         SplusExecutionContext __context__ = SplusFunctionMainStartCode();
         
         __context__.SourceCodeLine = 205;
-        G_HDANYWHERECLIENT . HandleHDAnywhereResponse  = (HDAnywhereClient.HDAnyhwereResponseDelegate) (ONHDANYWHERERESPONSE);
+        G_HDANYWHERECLIENT . HandleHDAnywhereResponse  = (HDAnywhereClient.HDAnywhereResponseDelegate) (ONHDANYWHERERESPONSE);
         __context__.SourceCodeLine = 206;
         G_HDANYWHERECLIENT . HandleHDAnywhereLicenceInfo  = (HDAnywhereClient.HDAnywhereLicenceDelegate) (ONHDANYWHERELICENCEINFO);
         __context__.SourceCodeLine = 208;

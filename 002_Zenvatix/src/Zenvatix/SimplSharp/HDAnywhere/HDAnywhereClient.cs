@@ -5,14 +5,14 @@ using drameVik;
 namespace Zenvatix.SimplSharp.HDAnywhere
 {
     /// <summary>
-    /// Provides control and feedback for Hanywhere HDA Transmitter
+    /// Provides control and feedback for HDAnywhere HDA Transmitter
     /// </summary>
     public class HDAnywhereClient : IDisposable
     {
         /// <summary>
         /// Gets or sets the handler to be called when a response has been received from the HDAnywhere device
         /// </summary>
-        public HDAnyhwereResponseDelegate HandleHDAnywhereResponse
+        public HDAnywhereResponseDelegate HandleHDAnywhereResponse
         {
             get { return _handleHDAnywhereResponse; }
             set { _handleHDAnywhereResponse = value; }
@@ -73,7 +73,7 @@ namespace Zenvatix.SimplSharp.HDAnywhere
             // before SetLicence below can raise it.
             InitialLicenceManager();
             _hdaHostIp = ipAddress.ToString();
-            ErrorLog.Notice("{0} : Initialising Client", new object[] { HDAnyhwereTag });
+            ErrorLog.Notice("{0} : Initialising Client", new object[] { HDAnywhereTag });
 
 
             // Setting the licence may raise LicenceLoaded and call the licence handler, so that
@@ -188,7 +188,7 @@ namespace Zenvatix.SimplSharp.HDAnywhere
         }
 
         /// <summary>
-        /// Converts our internal index of the output to the appropriate HDAnwhere character to use.
+        /// Converts our internal index of the output to the appropriate HDAnywhere character to use.
         /// </summary> 
         /// <param name="OutputIndex"></param> 
         public char OutputIndexToHdaOutputIndex(int OutputIndex)
@@ -228,7 +228,7 @@ namespace Zenvatix.SimplSharp.HDAnywhere
             }
             else
             {
-                DiagnosticLog.Write(HDAnyhwereTag, "CheckLicenceAndThenSend", "Unable to send command - Licence is invalid", new object[0]);
+                DiagnosticLog.Write(HDAnywhereTag, "CheckLicenceAndThenSend", "Unable to send command - Licence is invalid", new object[0]);
             }
         }
 
@@ -278,7 +278,7 @@ namespace Zenvatix.SimplSharp.HDAnywhere
         }
 
         //Delegates
-        public delegate void HDAnyhwereResponseDelegate(SimplSharpString repsonse);
+        public delegate void HDAnywhereResponseDelegate(SimplSharpString response);
         public delegate void HDAnywhereLicenceDelegate();
 
         //Private
@@ -286,12 +286,12 @@ namespace Zenvatix.SimplSharp.HDAnywhere
         private bool _lastResponseError = false;
 
 
-        private const string HDAnyhwereTag = "HDANYWHERE";
+        private const string HDAnywhereTag = "HDANYWHERE";
         private string _hdaHostIp;
 
         private LicenceManager _licenceManager;
  
-        private HDAnyhwereResponseDelegate _handleHDAnywhereResponse;
+        private HDAnywhereResponseDelegate _handleHDAnywhereResponse;
         private HDAnywhereLicenceDelegate _licenceDelegate;
        
     }
