@@ -168,9 +168,8 @@ namespace Zenvatix.SimplSharp.HDAnywhere
             // Maps the 0-65535 analog range onto device steps by integer division, then shifts up
             // so the lowest step is 1. For example, 0 gives 1, 662 gives 2, and 65535 gives 99.
             var vol = (volume / 662) + 1;
-            var volString = vol.ToString();
 
-            CheckLicenceAndThenSend(CommandType.VolumeOutput, new object[] { OutputIndexToHdaOutputIndex(outputVal), volString});
+            CheckLicenceAndThenSend(CommandType.VolumeOutput, new object[] { OutputIndexToHdaOutputIndex(outputVal), vol.ToString()});
         }
 
         /// <summary>
@@ -182,9 +181,8 @@ namespace Zenvatix.SimplSharp.HDAnywhere
         {
             // Uses the same scaling as the output volume, so 0 gives 1 and 65535 gives 99.
             var vol = (volume / 662) + 1;
-            var volString = vol.ToString();
 
-            CheckLicenceAndThenSend(CommandType.VolumeZone, new object[] { OutputIndexToHdaZoneIndex(outputVal), volString });
+            CheckLicenceAndThenSend(CommandType.VolumeZone, new object[] { OutputIndexToHdaZoneIndex(outputVal), vol.ToString() });
         }
 
         /// <summary>
@@ -195,15 +193,13 @@ namespace Zenvatix.SimplSharp.HDAnywhere
         {
             // Output 1 becomes 'a' and output 2 becomes 'b'. An index of 0 or below gives a
             // character before 'a', because nothing here checks the range.
-            char c = (char)('a' + (OutputIndex - 1));
-            return c;
+            return (char)('a' + (OutputIndex - 1));
         }
 
         public string OutputIndexToHdaZoneIndex(int OutputIndex)
         {
             // Zone 3 becomes "z3". The index is appended as a plain number without being shifted.
-            string s = "z" + OutputIndex;
-            return s;
+            return "z" + OutputIndex;
         }
 
         private void CheckLicenceAndThenSend(CommandType command, object[] arg)
